@@ -17,7 +17,7 @@ public class wash_scene : MonoBehaviour {
 		// Clears the progress flags kept on GameManager. Without this, a replay would start with
 		// the previous run's flags still set.
 		GameManager.Instance.counter=0; GameManager.Instance.counter1=0;GameManager.Instance.new1counter=0;
-		GameManager.Instance.test2 = false; GameManager.Instance.test1 = false;GameManager.Instance.check1=false;
+		GameManager.Instance.Test2 = false; GameManager.Instance.Test1 = false;GameManager.Instance.check1=false;
 		
 		GameManager.Instance.Test3 = false;GameManager.Instance.Test4 = false;GameManager.Instance.Test5 = false;GameManager.Instance.Test6 = false;
 		GameManager.Instance.Test7= false;GameManager.Instance.Test8 = false;GameManager.Instance.Test9 = false;GameManager.Instance.Test10 = false;
