@@ -1367,9 +1367,9 @@ public class DDrag : MonoBehaviour
                         }
                         GameObject.Find("tool2particles").GetComponent<ParticleSystem>().Stop();
                         GameObject.Find("colour1").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
-                        // This removes tool2's DDrag, not bowl2's, so bowl2 stays draggable after
-                        // its area is cleared.
-                        Destroy(GameObject.Find("tool2").GetComponent<DDrag>());
+                        // Removes bowl2's own DDrag, so bowl2 stops dragging once its area is
+                        // cleared.
+                        Destroy(GameObject.Find("bowl2").GetComponent<DDrag>());
                         GameManager.Instance.check1 = true;
                     }
 
@@ -1824,15 +1824,15 @@ public class DDrag : MonoBehaviour
             }
             if (gameObject.transform.name == "tool2")
             {
-                GameObject.Find("tool2particles").GetComponent<ParticleSystem>().Stop();
+                GameObject.Find("tool2Particles").GetComponent<ParticleSystem>().Stop();
             }
             if (gameObject.transform.name == "tool3")
             {
-                GameObject.Find("tool3particles").GetComponent<ParticleSystem>().Stop();
+                GameObject.Find("tool3Particles").GetComponent<ParticleSystem>().Stop();
             }
             if (gameObject.transform.name == "tool4")
             {
-                GameObject.Find("tool4particles").GetComponent<ParticleSystem>().Stop();
+                GameObject.Find("tool4Particles").GetComponent<ParticleSystem>().Stop();
             }
             if (gameObject.transform.name == "tool6")
             {
