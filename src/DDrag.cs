@@ -836,9 +836,9 @@ public class DDrag : MonoBehaviour
                                 GameObject.Find("tool4Particles").GetComponent<ParticleSystem>().Play();
                             }
                         }
-                        else if (GameObject.Find("bubblelayer").GetComponent<tk2dSprite>().color.a <= .1f)
+                        else if (GameObject.Find("bubblelayer2").GetComponent<tk2dSprite>().color.a <= .1f)
                         {
-                            if (GameObject.Find("bubblelayer1").GetComponent<tk2dSprite>().color.a <= .1f)
+                            if (GameObject.Find("bubblelayer3").GetComponent<tk2dSprite>().color.a <= .1f)
                             {
                                 if (GameObject.Find("showersound").GetComponent<AudioSource>().isPlaying == true)
                                 {
@@ -1844,21 +1844,21 @@ public class DDrag : MonoBehaviour
             }
 
         }
-        // Restores the pulse removed on press, in any scene. Pressing removes it again, so only
-        // one copy exists at a time as long as each press is paired with a release.
+        // Restores the pulse removed on press, in any scene. A tool that still has one, as tool2,
+        // tool3 and tool5 do outside scene 2 where no press removes it, gets no second copy.
         if (gameObject.transform.name == "tool1")
         {
             GameObject.Find("tool1").AddComponent<ScaleBtnEffect12>();
         }
-        if (gameObject.transform.name == "tool2")
+        if (gameObject.transform.name == "tool2" && GameObject.Find("tool2").GetComponent<ScaleBtnEffect12>() == null)
         {
             GameObject.Find("tool2").AddComponent<ScaleBtnEffect12>();
         }
-        if (gameObject.transform.name == "tool3")
+        if (gameObject.transform.name == "tool3" && GameObject.Find("tool3").GetComponent<ScaleBtnEffect12>() == null)
         {
             GameObject.Find("tool3").AddComponent<ScaleBtnEffect12>();
         }
-        if (gameObject.transform.name == "tool5")
+        if (gameObject.transform.name == "tool5" && GameObject.Find("tool5").GetComponent<ScaleBtnEffect12>() == null)
         {
             GameObject.Find("tool5").AddComponent<ScaleBtnEffect12>();
         }

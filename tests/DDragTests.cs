@@ -132,6 +132,13 @@ public class DDragTests
         Engine.Frames(80);
         Assert.Equal(-1.61f, tray1.transform.localPosition.x);
 
+        // Presses here leave the pulse, so each release must not add another.
+        Play.Tap(tool2); Play.Tap(tool2); Play.Tap(tool3); Play.Tap(tool3);
+        Object.Destroy(tool2.GetComponent<ScaleBtnEffect12>());
+        Object.Destroy(tool3.GetComponent<ScaleBtnEffect12>());
+        Engine.Frame();
+        Assert.Null(tool2.GetComponent<ScaleBtnEffect12>());
+        Assert.Null(tool3.GetComponent<ScaleBtnEffect12>());
         Hold(tool2, -2f, 0f);
         Assert.Equal((0f, 1f), (Alpha(arrow1), Alpha(arrow8)));
         Engine.Move(new Vector2(0f, 3f));

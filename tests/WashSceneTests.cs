@@ -112,30 +112,39 @@ public class WashSceneTests
         foreach (string layer in new[] { "bubblelayer", "bubblelayer1", "bubblelayer2", "bubblelayer3" })
             Assert.Equal(1f, Play.Alpha(layer));
         Assert.True(Play.Alpha("bubblelayer4") > 0.85f);
-        Play.Drag("shower", ws.tool4, (new Vector2(-2f, 1f), () => gm.check7), (new Vector2(2f, 1f), () => gm.check8));
+        Play.Drag("shower", ws.tool4, (new Vector2(2f, 1f), () => gm.check8), (new Vector2(-2f, 1f), () => gm.check7));
         foreach (string layer in new[] { "bubblelayer", "bubblelayer1", "bubblelayer2", "bubblelayer3", "bubblelayer4" })
             Assert.Equal(0f, Play.Alpha(layer));
         Assert.True(Play.Alpha("waterlayer1") > 0.7f && Play.Alpha("waterlayer2") > 0.7f && Play.Alpha("waterlayer") > 0.7f);
         Assert.Null(GameObject.Find("tool4"));
     }
 
-    [Fact]
-    public void ReleasingTool2MidTaskStopsItsParticlesSnapsBackAndPulsesAgain()
+    [Theory]
+    [InlineData("tool2", "nexttool", true)]
+    [InlineData("tool3", "nexttool3", true)]
+    [InlineData("tool4", "nexttool4", false)]
+    public void ReleasingAToolMidTaskStopsItsParticlesSnapsBackAndRaisesTheUpEvent(string name, string unlock, bool pulses)
     {
         wash_scene ws = Load();
-        ws.gameObject.SendMessage("nexttool");
+        GameObject.Find("bubblelayer").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0.5f);
+        ws.gameObject.SendMessage(unlock);
         Engine.Frames(2);
-        Vector3 start = ws.tool2.transform.position;
+        GameObject tool = GameObject.Find(name);
+        int up = 0;
+        tool.GetComponent<DDrag>().ActionUpEvent += () => up++;
+        Vector3 start = tool.transform.position;
         Engine.Press(start);
         Engine.Move(new Vector2(-2f, 1f));
         Engine.Frames(10);
-        Assert.True(Playing("tool2Particles"));
+        Assert.True(Playing(name + "Particles"));
         Engine.Release();
         Engine.Frame();
-        Assert.False(Playing("tool2Particles"));
-        Assert.Equal(start.x, ws.tool2.transform.position.x, 3);
-        Assert.NotNull(ws.tool2.GetComponent<ScaleBtnEffect12>());
-        Assert.False(gm.check3);
+        Assert.False(Playing(name + "Particles"));
+        Assert.Equal(start.x, tool.transform.position.x, 3);
+        Assert.Equal(1, up);
+        if (pulses)
+            Assert.NotNull(tool.GetComponent<ScaleBtnEffect12>());
+        Assert.False(gm.check3 || gm.check5 || gm.check7);
     }
 
     [Fact]
