@@ -64,7 +64,7 @@ public class DDrag : MonoBehaviour
     {
         foreach (GameObject go in insect)
         {
-            go.gameObject.GetComponent<tk2dSprite>().SortingOrder = 21;
+            go.GetComponent<tk2dSprite>().SortingOrder = 21;
 
         }
     }
@@ -393,7 +393,7 @@ public class DDrag : MonoBehaviour
     /// </summary>
     void nextscene()
     {
-        iTween.MoveTo(GameObject.Find("tool4"), iTween.Hash("x", -0f, "y", -3.13102f, "islocal", true, "time", 1, "easeType", iTween.EaseType.linear, "oncomplete", "nextscene141", "oncompletetarget", this.gameObject));
+        iTween.MoveTo(GameObject.Find("tool4"), iTween.Hash("x", 0f, "y", -3.13102f, "islocal", true, "time", 1, "easeType", iTween.EaseType.linear, "oncomplete", "nextscene141", "oncompletetarget", this.gameObject));
     }
 
     /// <summary>
