@@ -38,7 +38,7 @@ public class DDragTests
     }
 
     [Fact]
-    public void Job2_ADragKeepsItsGrabOffsetSnapsBackAndRaisesEachEventOnce()
+    public void ADragKeepsItsGrabOffsetSnapsBackAndRaisesEachEventOnce()
     {
         Application.LoadLevel(3);
         GameObject box = Dragger("box1", 1f, 2f);
@@ -78,7 +78,7 @@ public class DDragTests
     }
 
     [Fact]
-    public void Job12_PressesInAnyLevelStopPulsesSetFlagsRaiseOrdersAndPlayPickSounds()
+    public void PressesInAnyLevelStopPulsesSetFlagsRaiseOrdersAndPlayPickSounds()
     {
         Application.LoadLevel(3);
         gm.Test2 = gm.Test3 = gm.Test4 = false;
@@ -112,7 +112,7 @@ public class DDragTests
     }
 
     [Fact]
-    public void Job13_Level4ToolsSwapTheirHintsAndWorkOnRect()
+    public void Level4ToolsSwapTheirHintsAndWorkOnRect()
     {
         Application.LoadLevel(4);
         gm.check16 = gm.check17 = false;
@@ -159,7 +159,7 @@ public class DDragTests
     }
 
     [Fact]
-    public void Job14_Level5ItemsShowTheArrowLoseTheirPulseAndGoToTheirSlots()
+    public void Level5ItemsShowTheArrowLoseTheirPulseAndGoToTheirSlots()
     {
         Application.LoadLevel(5);
         GameObject arrow = Hint("arrow", 0f);
@@ -190,7 +190,7 @@ public class DDragTests
     }
 
     [Fact]
-    public void Job15_Level6PressesSwapHintsAndToolsOverBGTweenToTheirPlaces()
+    public void Level6PressesSwapHintsAndToolsOverBGTweenToTheirPlaces()
     {
         Application.LoadLevel(6);
         GameObject arrow = Hint("Arrow", 1f), indication = Hint("indication", 0f), arrow3 = Hint("Arrow3", 1f), lastarrrow = Hint("lastarrrow", 0f);
@@ -213,7 +213,7 @@ public class DDragTests
     }
 
     [Fact]
-    public void Job16_BlendorAndSpoonSwapArrowsOnlyInTheirOwnLevels()
+    public void BlendorAndSpoonSwapArrowsOnlyInTheirOwnLevels()
     {
         foreach ((int level, string name, float shown) in new[] { (13, "blendor", 1f), (14, "spoon", 1f), (14, "blendor", 0f), (13, "spoon", 0f) })
         {
@@ -229,7 +229,7 @@ public class DDragTests
     [InlineData("item4", "Rect4")]
     [InlineData("item5", "Rect5")]
     [InlineData("item6", "Rect6")]
-    public void Job17_AnItemReachingItsSlotIsDestroyedAndTheSlotLights(string item, string slot)
+    public void AnItemReachingItsSlotIsDestroyedAndTheSlotLights(string item, string slot)
     {
         Application.LoadLevel(3);
         foreach (string rect in new[] { "Rect2", "Rect4", "Rect5", "Rect6" })
@@ -243,7 +243,7 @@ public class DDragTests
     }
 
     [Fact]
-    public void Job18_Bowl2AndTool21ColourRectThenStopDragging()
+    public void Bowl2AndTool21ColourRectThenStopDragging()
     {
         Application.LoadLevel(3);
         gm.check1 = gm.check14 = false;
@@ -272,7 +272,7 @@ public class DDragTests
     }
 
     [Fact]
-    public void Job19_Tool3WipesBg1OrStop12AsItsFlagsSay()
+    public void Tool3WipesBg1OrStop12AsItsFlagsSay()
     {
         Application.LoadLevel(3);
         gm.check16 = true;
@@ -300,7 +300,7 @@ public class DDragTests
     [InlineData(2, "mango use in jug")]
     [InlineData(3, "cherry in jug")]
     [InlineData(4, "jug")]
-    public void Job20_Item2OverRectInLevel33TakesTheJugOfCap_count1(int cap, string sprite)
+    public void Item2OverRectInLevel33TakesTheJugOfCap_count1(int cap, string sprite)
     {
         Application.LoadLevel(33);
         gm.Cap_count1 = cap;
@@ -317,7 +317,7 @@ public class DDragTests
     }
 
     [Fact]
-    public void Job20_Item1AndSpoonOverTheirRects()
+    public void Item1AndSpoonOverTheirRects()
     {
         Application.LoadLevel(3);
         Level2.Area("Rect", 0f, 3f, 2f, 2f);
@@ -338,7 +338,7 @@ public class DDragTests
     }
 
     [Fact]
-    public void Job21_ReleasesInLevels21To61SetTheirSpritesOrdersAndHints()
+    public void ReleasesInLevels21To61SetTheirSpritesOrdersAndHints()
     {
         Application.LoadLevel(21);
         GameObject tool3 = Dragger("tool3", -4f), tool8 = Dragger("tool8", 4f);
@@ -385,7 +385,7 @@ public class DDragTests
     }
 
     [Fact]
-    public void Job22_DragdisableAndNextsceneRunWhenCalledByName()
+    public void DragdisableAndNextsceneRunWhenCalledByName()
     {
         Application.LoadLevel(3);
         GameObject drag = Dragger("box1", 0f);

@@ -40,7 +40,7 @@ public class WashSceneTests
     }
 
     [Fact]
-    public void Job1_StartClearsTheFlagsShowsThePlaneAndUnlocksTool1WhenTool4Arrives()
+    public void StartClearsTheFlagsShowsThePlaneAndUnlocksTool1WhenTool4Arrives()
     {
         gm.Test1 = gm.Test2 = gm.Test10 = gm.check1 = gm.check22 = true;
         gm.counter = 3;
@@ -70,7 +70,7 @@ public class WashSceneTests
     }
 
     [Fact]
-    public void Job3_Tool1SpraysBothDustAreasThenTool2UnlocksASecondLater()
+    public void Tool1SpraysBothDustAreasThenTool2UnlocksASecondLater()
     {
         wash_scene ws = Load();
         Play.Until("tool1 draggable", () => ws.tool1.GetComponent<DDrag>() != null);
@@ -101,7 +101,7 @@ public class WashSceneTests
     }
 
     [Fact]
-    public void Job3_BrushBubblesAndShowerWorkTheirLayersInTurn()
+    public void BrushBubblesAndShowerWorkTheirLayersInTurn()
     {
         wash_scene ws = Load();
         ws.gameObject.SendMessage("nexttool");
@@ -192,7 +192,7 @@ public class WashSceneTests
     }
 
     [Fact]
-    public void Job4_AfterTool4AnAdIsRequestedThenTheTowelAndTheMachineUnlockInTurn()
+    public void AfterTool4AnAdIsRequestedThenTheTowelAndTheMachineUnlockInTurn()
     {
         wash_scene ws = Load();
         int ads = AdManager.Instance.interstitialRequests;
@@ -216,7 +216,7 @@ public class WashSceneTests
     }
 
     [Fact]
-    public void Job5_Tool7PressedOnceEnabledSpraysTwiceAndLeaves()
+    public void Tool7PressedOnceEnabledSpraysTwiceAndLeaves()
     {
         wash_scene ws = Load();
         Play.Tap(ws.tool7);
@@ -236,7 +236,7 @@ public class WashSceneTests
     }
 
     [Fact]
-    public void Job6_ScrewdriverOnBgTurnsThreeScrewsThenUnlocksThePump()
+    public void ScrewdriverOnBgTurnsThreeScrewsThenUnlocksThePump()
     {
         wash_scene ws = Load();
         ws.gameObject.SendMessage("addrag2");
@@ -249,7 +249,7 @@ public class WashSceneTests
     }
 
     [Fact]
-    public void Job7_PumpOnBgPumpsThreeSpotsThenEnablesBtn()
+    public void PumpOnBgPumpsThreeSpotsThenEnablesBtn()
     {
         wash_scene ws = Load();
         ws.gameObject.SendMessage("nexttool9");
@@ -262,7 +262,7 @@ public class WashSceneTests
     }
 
     [Fact]
-    public void Job8_TheGlassIsWashedTwiceFirstToBtn1ThenToBtn2()
+    public void TheGlassIsWashedTwiceFirstToBtn1ThenToBtn2()
     {
         wash_scene ws = Load();
         Play.Tap(ws.btn);
@@ -284,7 +284,7 @@ public class WashSceneTests
     }
 
     [Fact]
-    public void Job9_TheFanIsTakenApartAndPutBackTogether()
+    public void TheFanIsTakenApartAndPutBackTogether()
     {
         wash_scene ws = Load();
         gm.Test1 = true;
@@ -321,7 +321,7 @@ public class WashSceneTests
     [Theory]
     [InlineData(1, "plane1")]
     [InlineData(2, "plane2")]
-    public void Job10_PaintAndTailCycleTheirSpritesAndWrapAround(int character, string plane)
+    public void PaintAndTailCycleTheirSpritesAndWrapAround(int character, string plane)
     {
         wash_scene ws = Load(character);
         ws.gameObject.SendMessage("nexttoolssas");
@@ -343,7 +343,7 @@ public class WashSceneTests
     }
 
     [Fact]
-    public void Job11_NextShowsHomeAndReplayWhichRequestAdsAndLoadTheirLevels()
+    public void NextShowsHomeAndReplayWhichRequestAdsAndLoadTheirLevels()
     {
         wash_scene ws = Load();
         ws.gameObject.SendMessage("nexttoolssas");
