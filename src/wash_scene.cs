@@ -500,7 +500,7 @@ public class wash_scene : MonoBehaviour {
 	{
 		GameObject.Find ("toolf2").AddComponent<DDrag> ();
 		GameObject.Find ("toolf2").AddComponent<ScaleBtnEffect12> ();
-		// The Test2 and Test4 flags are set on GameManager here. This file only sets them and
+		// Test2 is set on GameManager here, and Test4 in fanmovementss1. This file only sets them and
 		// never reads them.
 		GameManager.Instance.Test2 = true;
 	}
